@@ -2,8 +2,6 @@ using System;
 using System.Resources;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Zentadex.Properties;
-using Zentadex.LanguageResource;
 using Zentadex.TAPILib;
 using Zentadex.GlobalHook;
 using System.ComponentModel;
@@ -59,6 +57,12 @@ namespace Zentadex
 			this.tsmiVol050 = new ToolStripMenuItem ();
 			this.tsmiVol025 = new ToolStripMenuItem ();
 			this.tsmiVol000 = new ToolStripMenuItem ();
+			this.tsmiIMvolume = new ToolStripMenuItem ();
+			this.tsmiIMVol100 = new ToolStripMenuItem ();
+			this.tsmiIMVol075 = new ToolStripMenuItem ();
+			this.tsmiIMVol050 = new ToolStripMenuItem ();
+			this.tsmiIMVol025 = new ToolStripMenuItem ();
+			this.tsmiIMVol000 = new ToolStripMenuItem ();
 			this.tsmiColours = new ToolStripMenuItem ();
 			this.tsmiBusyInACall = new ToolStripMenuItem ();
 			this.tsmiBiCPulse = new ToolStripMenuItem ();
@@ -86,6 +90,7 @@ namespace Zentadex
 			this.tsmiMinSensivity = new ToolStripMenuItem();
 			this.tsmiMedSensivity = new ToolStripMenuItem();
 			this.tsmiMaxSensivity = new ToolStripMenuItem();
+			this.tsmiProperties = new ToolStripMenuItem ();
 			this.tsmiAbout = new ToolStripMenuItem ();
 			this.tsmiResetLight = new ToolStripMenuItem ();
 			this.tsmiExit = new ToolStripMenuItem ();
@@ -115,6 +120,7 @@ namespace Zentadex
 			this.tsmiNotifications,
 			this.tsmiFadeoutTime,
 			this.tsmiVoiceSensitivity,
+			this.tsmiProperties,
 			this.tsmiAbout,
 			this.tsmiResetLight,
 			this.tsmiExit} );
@@ -125,7 +131,8 @@ namespace Zentadex
 			// 
 			this.tsmiSound.DropDownItems.AddRange ( new ToolStripItem[] {
 			this.tsmiAVRingtones,
-			this.tsmiAVvolume} );
+			this.tsmiAVvolume,
+			this.tsmiIMvolume} );
 			resources.ApplyResources ( this.tsmiSound , "tsmiSound" );
 			this.tsmiSound.Name = "tsmiSound";
 			// 
@@ -231,6 +238,47 @@ namespace Zentadex
 			this.tsmiVol000.Name = "tsmiVol000";
 			resources.ApplyResources ( this.tsmiVol000 , "tsmiVol000" );
 			this.tsmiVol000.Click += new System.EventHandler ( this.tsmiVol000_Click );
+			// 
+			// tsmiIMvolume
+			// 
+			this.tsmiIMvolume.DropDownItems.AddRange ( new ToolStripItem[] {
+			this.tsmiIMVol100,
+			this.tsmiIMVol075,
+			this.tsmiIMVol050,
+			this.tsmiIMVol025,
+			this.tsmiIMVol000} );
+			this.tsmiIMvolume.Name = "tsmiIMvolume";
+			resources.ApplyResources ( this.tsmiIMvolume , "tsmiIMvolume" );
+			// 
+			// tsmiIMVol100
+			// 
+			this.tsmiIMVol100.Name = "tsmiIMVol100";
+			resources.ApplyResources ( this.tsmiIMVol100 , "tsmiIMVol100" );
+			this.tsmiIMVol100.Click += new System.EventHandler ( this.tsmiIMVol100_Click );
+			// 
+			// tsmiIMVol075
+			// 
+			this.tsmiIMVol075.Name = "tsmiIMVol075";
+			resources.ApplyResources ( this.tsmiIMVol075 , "tsmiIMVol075" );
+			this.tsmiIMVol075.Click += new System.EventHandler ( this.tsmiIMVol075_Click );
+			// 
+			// tsmiIMVol050
+			// 
+			this.tsmiIMVol050.Name = "tsmiIMVol050";
+			resources.ApplyResources ( this.tsmiIMVol050 , "tsmiIMVol050" );
+			this.tsmiIMVol050.Click += new System.EventHandler ( this.tsmiIMVol050_Click );
+			// 
+			// tsmiIMVol025
+			// 
+			this.tsmiIMVol025.Name = "tsmiIMVol025";
+			resources.ApplyResources ( this.tsmiIMVol025 , "tsmiIMVol025" );
+			this.tsmiIMVol025.Click += new System.EventHandler ( this.tsmiIMVol025_Click );
+			// 
+			// tsmiIMVol000
+			// 
+			this.tsmiIMVol000.Name = "tsmiIMVol000";
+			resources.ApplyResources ( this.tsmiIMVol000 , "tsmiIMVol000" );
+			this.tsmiIMVol000.Click += new System.EventHandler ( this.tsmiIMVol000_Click );
 			// 
 			// tsmiColours
 			// 
@@ -420,6 +468,12 @@ namespace Zentadex
 			this.tsmiMaxSensivity.Name = "tsmiMaxSensivity";
 			resources.ApplyResources(this.tsmiMaxSensivity, "tsmiMaxSensivity");
 			this.tsmiMaxSensivity.Click += new System.EventHandler(this.tsmiMaxSensivity_Click);
+			// 
+			// tsmiProperties
+			// 
+			this.tsmiProperties.Name = "tsmiProperties";
+			resources.ApplyResources ( this.tsmiProperties , "tsmiProperties" );
+			this.tsmiProperties.Click += new System.EventHandler ( this.tsmiProperties_Click );
 			// 
 			// tsmiAbout
 			// 

@@ -5,8 +5,6 @@ using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Zentadex.Properties;
-using Zentadex.LanguageResource;
 using Zentadex.TAPILib;
 using Zentadex.GlobalHook;
 
@@ -38,6 +36,7 @@ namespace Zentadex
         private ToolStripMenuItem tsmiDnDRed;
         private ToolStripMenuItem tsmiExit;
         private ToolStripMenuItem tsmiAbout;
+        private ToolStripMenuItem tsmiProperties;
         private ToolStripMenuItem tsmiResetLight;
         private ToolStripMenuItem tsmiAVRingtones;
         private ToolStripMenuItem tsmiOpenOffice;
@@ -54,6 +53,12 @@ namespace Zentadex
         private ToolStripMenuItem tsmiVol050;
         private ToolStripMenuItem tsmiVol025;
         private ToolStripMenuItem tsmiVol000;
+        private ToolStripMenuItem tsmiIMvolume;
+        private ToolStripMenuItem tsmiIMVol100;
+        private ToolStripMenuItem tsmiIMVol075;
+        private ToolStripMenuItem tsmiIMVol050;
+        private ToolStripMenuItem tsmiIMVol025;
+        private ToolStripMenuItem tsmiIMVol000;
         private ToolStripMenuItem tsmiSound;
         private ToolStripMenuItem tsmiMeeting;
         private ToolStripMenuItem tsmiMeetingYellow;
@@ -464,13 +469,14 @@ namespace Zentadex
 
         /// <summary>
         /// NotifyIcon opens its menu natively only on a right click, so a left click calls its
-        /// non-public ShowContextMenu method through reflection. The cast holds because NotifyIcon
-        /// raises Click with MouseEventArgs. If the method name does not resolve, GetMethod returns
+        /// non-public ShowContextMenu method through reflection. NotifyIcon raises Click with
+        /// MouseEventArgs on Windows; Mono raises it with plain EventArgs and has no such method, so
+        /// there a click does nothing here. If the method name does not resolve, GetMethod returns
         /// null and Invoke throws.
         /// </summary>
         private void notifyIcon1_Click ( object sender , EventArgs e )
         {
-            if ( ( ( MouseEventArgs ) e ).Button == MouseButtons.Left )
+            if ( ( e as MouseEventArgs )?.Button == MouseButtons.Left )
             {
                 MethodInfo mi = typeof ( NotifyIcon ).GetMethod ( "ShowContextMenu" ,
                   BindingFlags.Instance | BindingFlags.NonPublic );
@@ -607,7 +613,13 @@ namespace Zentadex
 
         private void SetIMVolumeChecked ()
         {
-            int imvolume = Registry.GetDwordValue("Volume", default_volume);
+            int imvolume = Registry.GetDwordValue("IMVolume", default_volume);
+
+            tsmiIMVol100.Checked = ( imvolume == 100 );
+            tsmiIMVol075.Checked = ( imvolume == 75 );
+            tsmiIMVol050.Checked = ( imvolume == 50 );
+            tsmiIMVol025.Checked = ( imvolume == 25 );
+            tsmiIMVol000.Checked = ( imvolume == 0 );
         }
 
         private void SetVolume ( int volume , bool playSound = true )
