@@ -323,6 +323,9 @@ namespace Zentadex
 
         private void frmFonComfortMain_FormClosing ( object sender, FormClosingEventArgs e )
         {
+            // Mono's NotifyIcon otherwise removes itself from the tray in its finalizer, after
+            // the display connection is closed, and the program ends with an exception.
+            niMain.Visible = false;
             // busyLight and tapiclient are created only in Shown. Load can close the form before
             // that, so both may still be null here.
             if ( busyLight != null )
