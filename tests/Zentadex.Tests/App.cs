@@ -28,9 +28,11 @@ namespace Zentadex.Tests
     {
       Console.SetOut(TextWriter.Synchronized(new StringWriter(output)));
       var ready = new ManualResetEventSlim();
-      Control control = new Control();
+      Control control = null;
       var thread = new Thread(() =>
       {
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        control = new Control();
         control.CreateControl();
         ready.Set();
         Application.Run();
@@ -71,6 +73,8 @@ namespace Zentadex.Tests
     /// <summary>Closes the form and lets go of what it left behind in static places.</summary>
     public static void Stop()
     {
+      if (form == null)
+        return;
       Ui(() =>
       {
         foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
@@ -82,6 +86,7 @@ namespace Zentadex.Tests
         }
       });
       typeof(frmBusylightMain).Assembly.GetType("Zentadex.TAPIClient").GetField("onCallEvent", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+      form = null;
     }
 
     public static void Ui(Action action) => ui.Invoke(action);
@@ -112,12 +117,18 @@ namespace Zentadex.Tests
         return output.ToString(mark, output.Length - mark).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).ToList();
     }
 
-    /// <summary>Waits until the stand-ins print this line, then counts only what follows it.</summary>
-    public static void WaitFor(string line, int seconds = 5)
+    /// <summary>
+    /// Waits until the stand-ins print this line and gives what they printed before it; from then
+    /// on only what follows it counts.
+    /// </summary>
+    public static List<string> WaitFor(string line, int seconds = 5)
     {
       Until(() => Printed().Contains(line), seconds, "\"" + line + "\" printed; printed: " + string.Join(" | ", Printed()));
+      List<string> before = Printed();
+      before.RemoveRange(before.IndexOf(line), before.Count - before.IndexOf(line));
       lock (output)
         mark = output.ToString().IndexOf(line + Environment.NewLine, mark) + line.Length + Environment.NewLine.Length;
+      return before;
     }
 
     public static void Until(Func<bool> condition, int seconds, string what)
