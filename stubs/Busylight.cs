@@ -52,9 +52,8 @@ namespace Busylight
     /// <summary>Plays a sound once: a clip's name, or IM for the instant-message alert.</summary>
     public void Play(string sound, int volume)
     {
-      string played = Sound(sound, volume);
-      if (played != "")
-        Print("sound" + played);
+      if (Attached.Contains("sound"))
+        Print(Sound(sound, volume).Trim());
     }
 
     public void Off() => Show(0, 0, 0, "off");

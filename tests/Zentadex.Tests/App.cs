@@ -104,6 +104,9 @@ namespace Zentadex.Tests
 
     public static bool Checked(string item) => Ui(() => Get<ToolStripMenuItem>(form, item).Checked);
 
+    /// <summary>Whether the menu item is shown when its menu opens.</summary>
+    public static bool Available(string item) => Ui(() => Get<ToolStripMenuItem>(form, item).Available);
+
     /// <summary>Only what is printed from now on counts for WaitFor and Printed.</summary>
     public static void Mark()
     {
