@@ -104,6 +104,8 @@ namespace Zentadex.Tests
 
     public static bool Checked(string item) => Ui(() => Get<ToolStripMenuItem>(form, item).Checked);
 
+    public static bool Enabled(string item) => Ui(() => Get<ToolStripMenuItem>(form, item).Enabled);
+
     /// <summary>Whether the menu item is shown when its menu opens.</summary>
     public static bool Available(string item) => Ui(() => Get<ToolStripMenuItem>(form, item).Available);
 
