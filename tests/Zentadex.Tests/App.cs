@@ -84,6 +84,9 @@ namespace Zentadex.Tests
           form.GetType().GetProperty("MissedSignalling", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, false);
           form.Close();
         }
+        // Mono keeps a form that closed while it loaded among the open forms.
+        foreach (Form closed in Application.OpenForms.Cast<Form>().Where(f => f.IsDisposed).ToList())
+          typeof(FormCollection).GetMethod("Remove", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Application.OpenForms, new object[] { closed });
       });
       typeof(frmBusylightMain).Assembly.GetType("Zentadex.TAPIClient").GetField("onCallEvent", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
       form = null;
