@@ -8,7 +8,15 @@ namespace Zentadex
     [STAThread]
     static void Main()
     {
-      Application.Run(new frmBusylightMain());
+      frmBusylightMain main = new frmBusylightMain();
+      try
+      {
+        Application.Run(main);
+      }
+      catch (ObjectDisposedException) when (main.IsDisposed)
+      {
+        // Mono shows a minimized main form on after its Load closed it, and throws.
+      }
     }
   }
 }
