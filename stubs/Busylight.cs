@@ -82,11 +82,15 @@ namespace Busylight
         Print(mode == "off" ? "light off" : "light " + red + " " + green + " " + blue + " " + mode);
     }
 
+    bool Running
+    {
+      get { lock (running) return running.Contains(this); }
+    }
+
     void Print(string line)
     {
-      lock (running)
-        if (running.Contains(this))
-          Console.WriteLine(line);
+      if (Running)
+        Console.WriteLine(line);
     }
 
     /// <summary>plug DEVICE, unplug DEVICE, hear, quiet.</summary>
@@ -126,7 +130,7 @@ namespace Busylight
           if (Attached.Contains("box"))
           {
             Print("box quiet");
-            fading = new Timer(x => SoundDetected?.Invoke(this, false), null, fadeout * 1000, Timeout.Infinite);
+            fading = new Timer(x => { if (Running) SoundDetected?.Invoke(this, false); }, null, fadeout * 1000, Timeout.Infinite);
           }
           break;
       }
