@@ -12,5 +12,5 @@ if [ -z "$DISPLAY" ]; then
   Xvfb $DISPLAY -screen 0 1024x768x24 >/dev/null 2>&1 &
   sleep 1
 fi
-trayer --edge top --align right --widthtype pixel --width 100 --heighttype pixel --height 24 >/dev/null 2>&1 &
+trayer --edge top --align left --widthtype pixel --width 100 --heighttype pixel --height 24 >/dev/null 2>&1 &
 TAPI_STUB_LINES="${TAPI_STUB_LINES-101 : Reception}" BUSYLIGHT_STUB_DEVICES="${BUSYLIGHT_STUB_DEVICES-sound}" mono src/bin/Debug/net48/Zentadex.exe
