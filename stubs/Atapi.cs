@@ -84,6 +84,8 @@ namespace Lib.Atapi
     }
 
     public string Name { get; }
+    /// <summary>The extension, the part of the name before the colon.</summary>
+    internal string Extension => Name.Split(':')[0].Trim();
     public ITapiAddress[] Addresses { get; }
     public LineStatus Status { get; }
 
@@ -109,14 +111,13 @@ namespace Lib.Atapi
         {
           case "ring":
           case "dial":
-            string extension = Name.Split(':')[0].Trim();
             bool inbound = verb == "ring";
             call = new TapiCall
             {
               Line = this,
               CallState = inbound ? CallState.Offering : CallState.Dialing,
-              CalledId = inbound ? extension : number,
-              CallerId = inbound ? number : extension
+              CalledId = inbound ? Extension : number,
+              CallerId = inbound ? number : Extension
             };
             Status.ActiveCallCount = 1;
             Raise(NewCall, new NewCallEventArgs { Call = call });
@@ -195,7 +196,7 @@ namespace Lib.Atapi
       TapiLine[] lines;
       lock (running)
         lines = running.SelectMany(manager => manager.Lines).ToArray();
-      foreach (TapiLine line in lines.Where(line => words.Length > 1 && line.Name.Split(':')[0].Trim() == words[1]))
+      foreach (TapiLine line in lines.Where(line => words.Length > 1 && line.Extension == words[1]))
         line.Command(words[0], words.Length > 2 ? words[2] : "");
     }
   }
