@@ -51,6 +51,13 @@ namespace Zentadex
             {
                 try
                 {
+                    // Removed first, so that a line hooked up on an earlier tick still raises each
+                    // event once.
+                    t.NewCall -= OnNewCall;
+                    t.CallStateChanged -= OnCallStateChanged;
+                    t.CallInfoChanged -= OnCallInfoChanged;
+                    t.Ringing -= this.TapiManager_LineRinging;
+                    t.Changed -= this.OnLineChanged;
                     t.NewCall += OnNewCall;
                     t.CallStateChanged += OnCallStateChanged;
                     t.CallInfoChanged += OnCallInfoChanged;
@@ -150,6 +157,7 @@ namespace Zentadex
         {
             // Only OnCallStateChanged checks this flag.
             terminationRequested = true;
+            watchDog.Dispose();
             this.tapiManager.Shutdown();
             return;
         }

@@ -6,6 +6,9 @@ namespace Zentadex
 {
   public partial class frmProperties : Form
   {
+    // Set on load: a modifier value that can't be read stays locked whichever key is chosen.
+    bool regreadDialOutMod, regreadAcceptMod;
+
     #region Constructor
 
     /// <summary>
@@ -88,7 +91,7 @@ namespace Zentadex
       rbEnabled.Enabled    = !regread;
 
       // Hotkeys
-      bool regreadDialOutMod, regreadDialOutKey, regreadAcceptMod, regreadAcceptKey;
+      bool regreadDialOutKey, regreadAcceptKey;
       // Modifier bits: Alt 1, Ctrl 2, Shift 4, Win 8. For example, Ctrl+Shift is stored as 6.
       Int32 HotKeyModifierDialOut = Registry.GetDwordValue("HotKeyDialOutMod", out regreadDialOutMod);
       Int32 HotKeyKeyDialOut      = Registry.GetDwordValue("HotKeyDialOutKey", out regreadDialOutKey);
@@ -139,9 +142,8 @@ namespace Zentadex
       Int32 isFastDialoutWithCtrlc = Registry.GetDwordValue("FastDialoutWithCtrlC", 1, out regread); 
       // A missing value defaults to 1, so the box starts checked.
       this.cbCtrlC.Checked  = (isFastDialoutWithCtrlc > 0 )? true: false;
-      // The assignment yields false, so cbCtrlC is always disabled after loading, whatever
-      // enableCBs1 did.
-      this.cbCtrlC.Enabled = regread = false;
+      // Its own lock is added to what enableCBs1 or disableCBs1 set above.
+      this.cbCtrlC.Enabled = this.cbCtrlC.Enabled && regread == false;
       
 
       this.Activate();
@@ -191,6 +193,7 @@ namespace Zentadex
         {
           frmErrorDuplicate frm = new frmErrorDuplicate(frmErrorDuplicate.DuplicateErrorType.hotkey);
           frm.ShowDialog();
+          frm.Dispose();
           // Returning here keeps the dialog open and writes nothing.
           return;
         };
@@ -267,10 +270,13 @@ namespace Zentadex
 
     private void enableCBs1()
     {
-      enableCB(cbShift1);
-      enableCB(cbWin1);
-      enableCB(cbCtrl1);
-      enableCB(cbAlt1);
+      if (!regreadDialOutMod)
+      {
+        enableCB(cbShift1);
+        enableCB(cbWin1);
+        enableCB(cbCtrl1);
+        enableCB(cbAlt1);
+      }
       enableCB(cbCtrlC);
     }
 
@@ -284,10 +290,13 @@ namespace Zentadex
 
     private void enableCBs2()
     {
-      enableCB(cbShift2);
-      enableCB(cbWin2);
-      enableCB(cbCtrl2);
-      enableCB(cbAlt2);
+      if (!regreadAcceptMod)
+      {
+        enableCB(cbShift2);
+        enableCB(cbWin2);
+        enableCB(cbCtrl2);
+        enableCB(cbAlt2);
+      }
     }
 
     private void disableCB(CheckBox cb)

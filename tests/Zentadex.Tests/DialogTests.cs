@@ -41,7 +41,7 @@ namespace Zentadex.Tests
       Assert.Equal(1, Registry.GetDwordValue("BusyOnBusy", 0));
 
       properties = OpenProperties();
-      Assert.True(App.Ui(() => App.Get<ComboBox>(properties, "cbKeyAnswer").Text == "F6" && Box(properties, "cbCtrl1").Checked && App.Get<RadioButton>(properties, "rbSuppressed").Checked));
+      Assert.True(App.Ui(() => App.Get<ComboBox>(properties, "cbKeyAnswer").Text == "F6" && Box(properties, "cbCtrl1").Checked && Box(properties, "cbCtrlC").Enabled && App.Get<RadioButton>(properties, "rbSuppressed").Checked));
       Choose(properties, "cbKeyDialOut", 0);
       Assert.False(App.Ui(() => Box(properties, "cbCtrl1").Checked || Box(properties, "cbCtrl1").Enabled));
       App.Ui(() => App.Get<Button>(properties, "btnCancel").PerformClick());

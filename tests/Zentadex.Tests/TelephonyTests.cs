@@ -65,6 +65,10 @@ namespace Zentadex.Tests
       App.WaitFor("light off");
       App.Command("up 101");
       App.WaitFor("light 0 60 0 steady", 12);
+      App.Command("ring 101 5551234");
+      App.WaitFor("light 0 0 60 blinking sound OPENOFFICE volume 75");
+      Thread.Sleep(500);
+      Assert.Empty(App.Printed());
     }
 
     [Fact]
