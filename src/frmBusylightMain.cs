@@ -949,7 +949,7 @@ namespace Zentadex
         /// </summary>
         private void SetBrightnessChecked ()
         {
-            int brightness = Registry.GetDwordValue("DefaultBrightness", -1, out bool onRegistryError);
+            Registry.GetDwordValue("DefaultBrightness", -1, out bool onRegistryError);
             tsmiBrightnessHigh.Checked = ( busyLight.selectedBrightness == BusylightBrigthness.High );
             tsmiBrightnessNormal.Checked = ( busyLight.selectedBrightness == BusylightBrigthness.Normal );
             tsmiBrightnessLow.Checked = ( busyLight.selectedBrightness == BusylightBrigthness.Low );

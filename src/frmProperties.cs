@@ -107,7 +107,6 @@ namespace Zentadex
       this.cbAlt1.Enabled   = this.cbShift1.Enabled;
       this.cbCtrl1.Enabled  = this.cbShift1.Enabled;
       this.cbWin1.Enabled   = this.cbShift1.Enabled;
-      string key = ((Keys)HotKeyKeyDialOut).ToString();
       this.cbKeyDialOut.Text = HotKeys.HotKey.Key2String((Keys)HotKeyKeyDialOut);
       // Key 0 means no dial-out hotkey. With no key or a locked key, the modifier boxes and
       // cbCtrlC are cleared and disabled.
@@ -128,7 +127,6 @@ namespace Zentadex
       this.cbAlt2.Enabled   = this.cbShift2.Enabled;
       this.cbCtrl2.Enabled  = this.cbShift2.Enabled;
       this.cbWin2.Enabled   = this.cbShift2.Enabled;
-      key = ((Keys)HotKeyKeyAccept).ToString();
       this.cbKeyAnswer.Text = HotKeys.HotKey.Key2String((Keys)HotKeyKeyAccept);
       if ((HotKeyKeyAccept == 0x0 ) | ((regreadAcceptKey == true) ))
         disableCBs2();
@@ -228,10 +226,10 @@ namespace Zentadex
       IntPtr LibWindowHandle = BLlib.GetWindowHandle("BusylightMain", null);
 
       // If no window is found, the settings are still saved, but nothing is told to reload.
-      if (LibWindowHandle != (IntPtr)(0)  )
+      if (LibWindowHandle != IntPtr.Zero)
       {
         // Send Message
-        BLlib.SendMessageToWindow(LibWindowHandle, ((uint)0x400 )   , (IntPtr) ( 65535), IntPtr.Zero);
+        BLlib.SendMessageToWindow(LibWindowHandle, 0x400, (IntPtr) ( 65535), IntPtr.Zero);
       }
       #endregion
 
