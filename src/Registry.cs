@@ -9,7 +9,7 @@ namespace Zentadex
   /// where the value can't be had as its kind (the registry throws, or another kind is stored
   /// there); the default is returned then.
   /// </summary>
-  public abstract class Registry
+  public static class Registry
   {
     const string ProgramKey = @"Software\Zentadex\Busylight";
 
@@ -88,12 +88,5 @@ namespace Zentadex
     {
       return subkey == null ? ProgramKey : ProgramKey + @"\" + subkey;
     }
-  }
-
-  /// <summary>
-  /// The name the light's settings are written under: the same store as Registry.
-  /// </summary>
-  public abstract class BusyLightRegistry : Registry
-  {
   }
 }

@@ -563,7 +563,7 @@ namespace Zentadex
         /// </summary>
         private void SetSound ( Busylight.BusylightSoundClip sound , bool playSound = true )
         {
-            BusyLightRegistry.SetDwordValue("SoundClip", (int)sound);
+            Registry.SetDwordValue("SoundClip", (int)sound);
             busyLight.SetSoundCheck ( playSound );
         }
 
@@ -627,13 +627,13 @@ namespace Zentadex
 
         private void SetVolume ( int volume , bool playSound = true )
         {
-            BusyLightRegistry.SetDwordValue ( "Volume" , volume );
+            Registry.SetDwordValue ( "Volume" , volume );
             busyLight.SetSoundCheck ( playSound );
         }
 
         private void SetIMVolume ( int volume , bool playSound = true )
         {
-            BusyLightRegistry.SetDwordValue ( "IMVolume" , volume );
+            Registry.SetDwordValue ( "IMVolume" , volume );
             busyLight.NewIM ();
             Thread.Sleep ( 2000 );
             SynchronizeLight ();
@@ -645,7 +645,7 @@ namespace Zentadex
         /// </summary>
         private void SetMissedCallNotification ( bool activated )
         {
-            BusyLightRegistry.SetDwordValue ( "MissedCallNotification" , activated ? 1 : 0 );
+            Registry.SetDwordValue ( "MissedCallNotification" , activated ? 1 : 0 );
             SetMCNChecked ();
         }
 
@@ -724,7 +724,7 @@ namespace Zentadex
         private void SetBusyInCallColor ( string busyInCallColor )
         {
             // Stored as a string. SetBusyOnCallColorChecked compares it case-sensitively.
-            BusyLightRegistry.SetStringValue ( "BusyInACallColor" , busyInCallColor );
+            Registry.SetStringValue ( "BusyInACallColor" , busyInCallColor );
         }
 
         private void SetBusyOnCallColorChecked ()
@@ -762,9 +762,9 @@ namespace Zentadex
         {
             // Arguments are in red, green, blue order. SetDoNotDisturbColor takes red, blue,
             // green.
-            BusyLightRegistry.SetDwordValue ( "Meeting" , "Red" , red );
-            BusyLightRegistry.SetDwordValue ( "Meeting" , "Blue" , blue );
-            BusyLightRegistry.SetDwordValue ( "Meeting" , "Green" , green );
+            Registry.SetDwordValue ( "Meeting" , "Red" , red );
+            Registry.SetDwordValue ( "Meeting" , "Blue" , blue );
+            Registry.SetDwordValue ( "Meeting" , "Green" , green );
         }
 
         private void SetMeetingColorChecked ()
@@ -834,9 +834,9 @@ namespace Zentadex
         {
             // Arguments are in red, blue, green order, unlike SetMeetingColor. Callers pass the
             // purple and red triples in this order.
-            BusyLightRegistry.SetDwordValue ( "DoNotDisturb" , "Red" , red );
-            BusyLightRegistry.SetDwordValue ( "DoNotDisturb" , "Blue" , blue );
-            BusyLightRegistry.SetDwordValue ( "DoNotDisturb" , "Green" , green );
+            Registry.SetDwordValue ( "DoNotDisturb" , "Red" , red );
+            Registry.SetDwordValue ( "DoNotDisturb" , "Blue" , blue );
+            Registry.SetDwordValue ( "DoNotDisturb" , "Green" , green );
         }
 
         private void SetDoNotDisturbColorChecked ()

@@ -29,7 +29,7 @@ namespace Zentadex.Tests
     [Fact]
     public void AValueOfTheWrongKindDisablesItsItemsOnly()
     {
-      BusyLightRegistry.SetStringValue("Volume", "75");
+      Registry.SetStringValue("Volume", "75");
       App.Start();
       Assert.False(App.Enabled("tsmiVol075"));
       Assert.True(App.Enabled("tsmiOpenOffice"));
@@ -41,16 +41,16 @@ namespace Zentadex.Tests
     [Fact]
     public void TheStoreGivesBackWhatWasWrittenUnderEitherName()
     {
-      BusyLightRegistry.SetDwordValue("Volume", 25);
+      Registry.SetDwordValue("Volume", 25);
       Assert.Equal(25, Registry.GetDwordValue("Volume", 75, out bool error));
       Assert.False(error);
-      BusyLightRegistry.SetDwordValue("Meeting", "Red", 98);
+      Registry.SetDwordValue("Meeting", "Red", 98);
       Assert.Equal(98, Registry.GetDwordValue("Meeting", "Red", 0, out error));
       Assert.Equal(0, Registry.GetDwordValue("Meeting", "Green", 0, out error));
       Assert.Equal(7, Registry.GetDwordValue("Missing", 7, out error));
       Assert.False(error);
 
-      BusyLightRegistry.SetStringValue("SoundClip", "FUNKY");
+      Registry.SetStringValue("SoundClip", "FUNKY");
       Assert.Equal(1, Registry.GetDwordValue("SoundClip", 1, out error));
       Assert.True(error);
       Assert.Equal("Pulse", Registry.GetStringValue("Volume", "Pulse", out error));
