@@ -50,7 +50,7 @@ namespace Zentadex
     public bool IsSoundSupported => Array.IndexOf(busylight.Attached, "sound") >= 0;
 
     /// <summary>The box's sensitivity: 0, 1 or 2.</summary>
-    public int KundoboxSensivity
+    public int KuandoboxSensivity
     {
       get { return sensivity; }
       set { sensivity = value; busylight.SetBox(sensivity, fadeouttime); }

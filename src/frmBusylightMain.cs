@@ -1075,7 +1075,7 @@ namespace Zentadex
             tsmiMinSensivity.Enabled = !onRegistryError;
             tsmiMedSensivity.Enabled = !onRegistryError;
             tsmiMaxSensivity.Enabled = !onRegistryError;
-            busyLight.KundoboxSensivity = Sensivity;
+            busyLight.KuandoboxSensivity = Sensivity;
         }
 
         /// <summary>
