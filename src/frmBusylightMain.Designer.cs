@@ -45,7 +45,7 @@ namespace Zentadex
 			this.tsmiAVRingtones = new ToolStripMenuItem ();
 			this.tsmiOpenOffice = new ToolStripMenuItem ();
 			this.tsmiQuiet = new ToolStripMenuItem ();
-			this.tmsiFunky = new ToolStripMenuItem ();
+			this.tsmiFunky = new ToolStripMenuItem ();
 			this.tsmiFairytale = new ToolStripMenuItem ();
 			this.tsmiKuandoTrain = new ToolStripMenuItem();
 			this.tsmiTelephoneNordic = new ToolStripMenuItem ();
@@ -141,7 +141,7 @@ namespace Zentadex
 			this.tsmiAVRingtones.DropDownItems.AddRange ( new ToolStripItem[] {
 			this.tsmiOpenOffice,
 			this.tsmiQuiet,
-			this.tmsiFunky,
+			this.tsmiFunky,
 			this.tsmiFairytale,
             this.tsmiKuandoTrain,
 			this.tsmiTelephoneNordic,
@@ -162,11 +162,11 @@ namespace Zentadex
 			resources.ApplyResources ( this.tsmiQuiet , "tsmiQuiet" );
 			this.tsmiQuiet.Click += new System.EventHandler ( this.tsmiQuiet_Click );
 			// 
-			// tmsiFunky
+			// tsmiFunky
 			// 
-			this.tmsiFunky.Name = "tmsiFunky";
-			resources.ApplyResources ( this.tmsiFunky , "tmsiFunky" );
-			this.tmsiFunky.Click += new System.EventHandler ( this.tmsiFunky_Click );
+			this.tsmiFunky.Name = "tsmiFunky";
+			resources.ApplyResources ( this.tsmiFunky , "tsmiFunky" );
+			this.tsmiFunky.Click += new System.EventHandler ( this.tsmiFunky_Click );
 			// 
 			// tsmiFairytale
 			// 

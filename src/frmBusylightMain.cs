@@ -41,7 +41,7 @@ namespace Zentadex
         private ToolStripMenuItem tsmiAVRingtones;
         private ToolStripMenuItem tsmiOpenOffice;
         private ToolStripMenuItem tsmiQuiet;
-        private ToolStripMenuItem tmsiFunky;
+        private ToolStripMenuItem tsmiFunky;
         private ToolStripMenuItem tsmiFairytale;
         private ToolStripMenuItem tsmiKuandoTrain;
         private ToolStripMenuItem tsmiTelephoneNordic;
@@ -522,7 +522,7 @@ namespace Zentadex
             SetSoundChecked ();
         }
 
-        private void tmsiFunky_Click ( object sender , EventArgs e )
+        private void tsmiFunky_Click ( object sender , EventArgs e )
         {
             SetSound ( Busylight.BusylightSoundClip.FUNKY );
             SetSoundChecked ();
@@ -577,7 +577,7 @@ namespace Zentadex
 
             tsmiOpenOffice.Checked = ( sound == Busylight.BusylightSoundClip.OPENOFFICE );
             tsmiQuiet.Checked = ( sound == Busylight.BusylightSoundClip.QUIET );
-            tmsiFunky.Checked = ( sound == Busylight.BusylightSoundClip.FUNKY );
+            tsmiFunky.Checked = ( sound == Busylight.BusylightSoundClip.FUNKY );
             tsmiFairytale.Checked = ( sound == Busylight.BusylightSoundClip.FAIRYTALE );
             tsmiKuandoTrain.Checked = (sound == Busylight.BusylightSoundClip.KUANDOTRAIN);
             tsmiTelephoneNordic.Checked = ( sound == Busylight.BusylightSoundClip.TELEPHONE_NORDIC );
@@ -586,7 +586,7 @@ namespace Zentadex
 
             tsmiOpenOffice.Enabled = !onRegistryError;
             tsmiQuiet.Enabled = !onRegistryError;
-            tmsiFunky.Enabled = !onRegistryError;
+            tsmiFunky.Enabled = !onRegistryError;
             tsmiFairytale.Enabled = !onRegistryError;
             tsmiKuandoTrain.Enabled = !onRegistryError;
             tsmiTelephoneNordic.Enabled = !onRegistryError;

@@ -40,7 +40,7 @@ namespace Zentadex.Tests
     public void AChosenSoundPlaysThenTheLightIsAsBefore()
     {
       App.Start();
-      App.Click("tmsiFunky");
+      App.Click("tsmiFunky");
       App.WaitFor("sound FUNKY volume 75");
       App.WaitFor("light 0 60 0 steady");
       App.Click("tsmiVol050");

@@ -12,7 +12,7 @@ namespace Zentadex.Tests
     [Fact]
     public void EachMenuChoiceIsKeptAcrossARestart()
     {
-      string[] chosen = { "tmsiFunky", "tsmiVol050", "tsmiBiCYellow", "tsmiDnDPurple", "tsmiMeetingRed", "tsmiBrightnessLow", "tsmiNotificationOff", "tsmi10sec", "tsmiMaxSensivity" };
+      string[] chosen = { "tsmiFunky", "tsmiVol050", "tsmiBiCYellow", "tsmiDnDPurple", "tsmiMeetingRed", "tsmiBrightnessLow", "tsmiNotificationOff", "tsmi10sec", "tsmiMaxSensivity" };
       App.Start(devices: "sound,box");
       foreach (string item in chosen)
         App.Click(item);
