@@ -39,7 +39,7 @@ namespace Zentadex.Tests
     }
 
     [Fact]
-    public void TheStoreGivesBackWhatWasWrittenUnderEitherName()
+    public void TheStoreGivesBackWhatWasWrittenAndFlagsAValueOfAnotherKind()
     {
       Registry.SetDwordValue("Volume", 25);
       Assert.Equal(25, Registry.GetDwordValue("Volume", 75, out bool error));
